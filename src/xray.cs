@@ -8,13 +8,11 @@ public class xray : MonoBehaviour
         //to see chroma item, press R, turn it off, press T
         if (Input.GetKeyDown(KeyCode.R))
         {
-            // Once inactive, Update stops running here, so pressing R cannot reactivate this
-            // object.
-            gameObject.SetActive(true);
+            GetComponent<Renderer>().enabled = true;
         }
         if (Input.GetKeyDown(KeyCode.T))
         {
-            gameObject.SetActive(false);
+            GetComponent<Renderer>().enabled = false;
         } 
     }
 }

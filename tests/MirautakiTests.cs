@@ -77,6 +77,14 @@ public class MirautakiTests
     }
 
     [Fact]
+    public void RShowsAndTHidesTheChromaItem()
+    {
+        Assert.Contains("chroma(hidden)", Play("R", "T"));
+        Assert.Contains("item chroma\n", Play("R", "T", "R"));
+        Assert.Contains("chroma(hidden)", Play("R", "T", "R", "T"));
+    }
+
+    [Fact]
     public void RestartLoadsTheSceneAfresh()
     {
         var fresh = Play().Split('\n', 2)[1];
