@@ -50,7 +50,7 @@ public static class Mirautaki
             output.WriteLine("instructions: " + (display.instructs.text == string.Empty ? "closed" : "open"));
             var images = new[] { display.batterybsp, display.batterygsp, display.oilsp, display.mapsp };
             output.WriteLine("lit:" + string.Concat(images.Where(i => i.enabled).Select(i => " " + i.name)));
-            output.WriteLine("slots: " + string.Join(" ", inventory.isFull));
+            output.WriteLine("slots:" + string.Concat(inventory.slots.Select((s, i) => " " + inventory.isFull[i] + string.Concat(GameObject.world.Where(g => g.transform.parent == s.transform).Select(g => "/" + g.name)))));
             output.WriteLine("shader: " + survival.GetComponent<Renderer>().material.shader.name);
             var things = GameObject.world.Where(g => g.activeSelf && (g.GetComponent<Collider>() ?? (Component)g.GetComponent<Renderer>()) != null);
             output.WriteLine("world:" + string.Concat(things.Select(g => " " + g.name + (g.GetComponent<Renderer>()?.enabled == false ? "(hidden)" : ""))));
@@ -83,11 +83,16 @@ public static class Mirautaki
             var thing = new GameObject(tag) { tag = tag };
             thing.AddComponent<Collider>();
         }
+        // the slot's button: an asset, not in the scene
+        var button = new GameObject("button");
+        GameObject.Destroy(button);
         for (var i = 0; i < 4; i++)
         {
             var item = new GameObject("item") { tag = "item" };
             item.AddComponent<Collider>();
-            item.AddComponent<Pickup>().invensprite = new Sprite();
+            var pickup = item.AddComponent<Pickup>();
+            pickup.invensprite = new Sprite();
+            pickup.item = button;
         }
         // to see chroma item, press R
         var chroma = new GameObject("chroma");

@@ -29,7 +29,7 @@ public class Pickup : MonoBehaviour
                     inventory.isFull[i] = true;
                     // Only the first free slot is filled; with every slot full the loop ends and
                     // the item stays in the world.
-                    Instantiate(invensprite, inventory.slots[i].transform, false);
+                    Instantiate(item, inventory.slots[i].transform, false);
                     Destroy(this.gameObject);
                     break;
                 }

@@ -10,9 +10,14 @@ namespace UnityEngine
     {
         public string name;
 
+        // a GameObject is copied into the scene under the parent
         public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
         {
-            return (T)original.MemberwiseClone();
+            if (!(original is GameObject source))
+                return (T)original.MemberwiseClone();
+            var copy = new GameObject(source.name) { tag = source.tag };
+            copy.transform.parent = parent;
+            return copy as T;
         }
 
         public static void Destroy(Object obj)
@@ -106,7 +111,10 @@ namespace UnityEngine
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
     }
 
-    public class Transform : Component { }
+    public class Transform : Component
+    {
+        public Transform parent;
+    }
 
     public class Collider : Component { }
 

@@ -59,9 +59,9 @@ public class MirautakiTests
     [Fact]
     public void PickupFillsTheFirstFreeSlotUntilAllAreFull()
     {
-        Assert.Contains("slots: True False False", Play("enter item"));
+        Assert.Contains("slots: True/button False False", Play("enter item"));
         var screen = Play("enter item", "enter item", "enter item", "enter item");
-        Assert.Contains("slots: True True True", screen);
+        Assert.Contains("slots: True/button True/button True/button", screen);
         Assert.Contains("vehicle item chroma", screen);
     }
 
