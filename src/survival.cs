@@ -40,7 +40,7 @@ public class survival : MonoBehaviour
             else
             {
                 //if not on, the text says survival ON is invisible, and the mesh shader becomes another
-                surv.text = $"Survival Instincts On";
+                surv.text = "Survival Instincts On";
                 meshr.material.shader = shader1;
             }
         }
